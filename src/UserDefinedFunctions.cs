@@ -13,6 +13,7 @@ namespace SqlServerPrimeNumber
             var sieve = new bool[1];
             // The whole sieve, about one hundred million bools, is rebuilt on every call.
             theSieveOfEratosthenes(ref sieve);
+            if (checkNumber.IsNull) return SqlBoolean.Null;
             // Values outside the int range throw OverflowException here; negatives or values above
             // LimitCount throw IndexOutOfRangeException on the lookup.
             var index = checked((int)(long)checkNumber);

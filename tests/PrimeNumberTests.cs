@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlTypes;
 using SqlServerPrimeNumber;
 using Xunit;
 
@@ -11,6 +12,7 @@ public class PrimeNumberTests
         Assert.False(UserDefinedFunctions.PrimeNumber(1).Value);
         Assert.False(UserDefinedFunctions.PrimeNumber(91).Value);
         Assert.False(UserDefinedFunctions.PrimeNumber(100000000).Value);
+        Assert.True(UserDefinedFunctions.PrimeNumber(SqlInt64.Null).IsNull);
     }
 
     [Fact]
