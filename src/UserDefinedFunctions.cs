@@ -10,10 +10,10 @@ namespace SqlServerPrimeNumber
         [Microsoft.SqlServer.Server.SqlFunction]
         public static SqlBoolean PrimeNumber(SqlInt64 checkNumber)
         {
-            var sieve = new bool[1];
-            // The whole sieve, about one hundred million bools, is rebuilt on every call.
-            theSieveOfEratosthenes(ref sieve);
             if (checkNumber.IsNull) return SqlBoolean.Null;
+            var sieve = new bool[1];
+            // The whole sieve, about one hundred million bools, is rebuilt on every non-NULL call.
+            theSieveOfEratosthenes(ref sieve);
             // Values outside the int range throw OverflowException here; negatives or values above
             // LimitCount throw IndexOutOfRangeException on the lookup.
             var index = checked((int)(long)checkNumber);
