@@ -32,8 +32,7 @@ namespace SqlServerPrimeNumber
                
                // Starting at twice the number keeps the prime itself unmarked.
                var loopCount = checked(number*2);
-               var incrementNumber = number;
-               for (var index = loopCount; index <= LimitCount; index = checked(index + incrementNumber))
+               for (var index = loopCount; index <= LimitCount; index = checked(index + number))
                {
                    sieve[index] = true;
                }
