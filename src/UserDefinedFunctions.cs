@@ -31,8 +31,7 @@ namespace SqlServerPrimeNumber
                if(sieve[number]) continue;
                
                // Starting at twice the number keeps the prime itself unmarked.
-               var loopCount = checked(number*2);
-               for (var index = loopCount; index <= LimitCount; index = checked(index + number))
+               for (var index = checked(number*2); index <= LimitCount; index = checked(index + number))
                {
                    sieve[index] = true;
                }
